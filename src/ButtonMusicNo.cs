@@ -1,0 +1,19 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+
+[Serializable]
+public class ButtonMusicNo : MonoBehaviour {
+	virtual public void Update () {
+		// Shows the "music off" overlay only while music is 1; other values leave it as is.
+		if (Controller.music == 0) {
+			((GUITexture)GetComponent(typeof(GUITexture))).enabled = false;
+		}
+		if (Controller.music == 1) {
+			((GUITexture)GetComponent(typeof(GUITexture))).enabled = true;
+		}
+	}
+	
+	virtual public void Main() {
+	}
+}

@@ -1,0 +1,21 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class LockAngles : MonoBehaviour {
+	public LockAngles () {
+
+	}
+	void Start () {
+
+	}
+	/// <summary>
+	/// Reset every frame so physics or animation can never leave a yaw other than zero.
+	/// </summary>
+	void Update () {
+		int angle = 0;
+			var temp = this.transform.eulerAngles;
+			temp.y = angle;
+			this.transform.eulerAngles = temp;
+	}
+}
