@@ -6,7 +6,7 @@ using Boo.Lang;
 public class FlipObject : MonoBehaviour {
 	virtual public void Start () {
 		// Mirrors on x in half of spawns; scale becomes exactly -1 regardless of previous size.
-		if (Random.Range (1, 3) == 1) {
+		if (UnityEngine.Random.Range (1, 3) == 1) {
 			Vector3 scale = transform.localScale;
 			scale.x = -1;
 			transform.localScale = scale;

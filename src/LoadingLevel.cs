@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using UnityEngine;
 
 [Serializable]
@@ -6,8 +7,12 @@ public class LoadingLevel : MonoBehaviour {
 	public LoadingLevel () {
 
 	}
-	void Start () {
-
+	/// <summary>
+	/// Leaves the loading screen up for 3 seconds, as the boot does for the menu, then starts the run.
+	/// </summary>
+	IEnumerator Start () {
+		yield return new WaitForSeconds (3);
+		Application.LoadLevel ("GamePlay");
 	}
 	void Update () {
 		// The "0" prefix gives two digits only for levels 0 to 9.

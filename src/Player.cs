@@ -31,6 +31,8 @@ public class Player : MonoBehaviour
     public GameObject moneyEffect;
     public GameObject MessageMoneyMedium;
     public GameObject MessageMoneySmall;
+    public GameObject MessageMoneyBig;
+    public GameObject magnetGUI;
     public GameObject timesEffect;
     
     public virtual IEnumerator  Start (){
@@ -47,6 +49,7 @@ public class Player : MonoBehaviour
         // This is squared velocity, so the stall threshold and the speed caps are in squared
         // units; a value below 2 means under about 1.41 units per second.
         speed = rigidbody.velocity.sqrMagnitude;
+        Controller.speed = speed;
         if(speed<2 && canCrash==true){
             // The counter grows by 30 per second while stalled, so about two-thirds of a second
             // below the threshold starts the crash; any faster frame resets it.
@@ -193,5 +196,26 @@ public class Player : MonoBehaviour
         clone.transform.position = position;
         yield return new WaitForSeconds(0.8f);
         Controller.money += 1000*Controller.times;
+    }    
+    /// <summary>
+    /// A drop-off's pay: the message pays 1000 scaled by Controller.times after 0.7 s.
+    /// </summary>
+    public virtual void MoneyAddBig (){
+        Instantiate(MessageMoneyBig);
+    }
+    
+    /// <summary>
+    /// The message hands the 30 seconds on to the TimeController one second after it appears.
+    /// </summary>
+    public virtual void AddTime30 (){
+        audio.PlayOneShot(timesSound);
+        Instantiate(timesEffect);
+    }
+    
+    /// <summary>
+    /// Shows the magnet's HUD, whose countdown holds Controller.magnet for ten seconds.
+    /// </summary>
+    public virtual void MagnetAdd (){
+        Instantiate(magnetGUI);
     }
 }

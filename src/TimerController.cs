@@ -10,4 +10,8 @@ public class TimerController : MonoBehaviour {
 	public virtual void Update () {
 		guiText.text = Controller.time.ToString();
 	}
+
+	public virtual void AddTime30 () {
+		Controller.time += 30;
+	}
 }

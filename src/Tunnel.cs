@@ -7,7 +7,7 @@ public class Tunnel : MonoBehaviour {
 	virtual public void Start () {
 		// Random.Range with ints excludes the upper bound, so this yields 1 or 2: half of tunnels
 		// are removed.
-		if (Random.Range (1, 3) == 2) {
+		if (UnityEngine.Random.Range (1, 3) == 2) {
 			Destroy (gameObject);
 		}
 	}
