@@ -1,6 +1,9 @@
 // Drives the game through the layout and commands of examples/Play on the engine stand-in.
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -10,12 +13,18 @@ public static class Game
 {
     public static StringWriter Log;
 
+    /// <summary>The game's statics as they are before any run, taken at the first boot.</summary>
+    static readonly List<(FieldInfo field, object value)> firstValues = typeof(Controller).Assembly.GetTypes()
+        .Where(t => !t.ContainsGenericParameters)
+        .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+        .Where(f => !f.IsLiteral && !f.IsInitOnly).Select(f => (f, f.GetValue(null))).ToList();
+
     /// <summary>A fresh boot: the game's statics at their first values, a seed, and saved prefs
     /// in a file of their own unless one is given.</summary>
     public static void Boot(string prefs = null, int seed = 1)
     {
-        foreach (var type in typeof(Controller).Assembly.GetTypes())
-            type.TypeInitializer?.Invoke(null, null);
+        foreach (var (field, value) in firstValues)
+            field.SetValue(null, value);
         PlayerPrefs.path = prefs ?? Path.GetTempFileName();
         UnityEngine.Random.seed = seed;
         Host.Out = Log = new StringWriter();

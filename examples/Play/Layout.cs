@@ -197,7 +197,7 @@ public static class Layout
         var body = Make("PlayerObject", car);
         Anim(body, "Idle");
         var shell = Make("PlayerCar", body);
-        Add<Renderer>(shell);
+        Add<Renderer>(shell).material = new Material(name);
         Paint(Add<PlayerCarColorUpdateGamePlay>(shell));
         Anim(shell, "DoorOpen");
         var flame = Make("Turbo", shell, 0, 0, -1);
