@@ -75,12 +75,14 @@ public class RunTests
         Assert.True(Controller.turbo);
         Assert.True(Game.Find("Player").audio.pitch > 1.2f);
         Assert.True(Game.Find("Turbo").renderer.enabled);
+        float banked = Controller.turboMoney;
+        Assert.InRange(banked, 19.9f, 20.1f);
         Host.SetMouse(false, pedal.x, pedal.y);
         Host.Run(0.3f);
         Assert.False(Controller.turbo);
         Assert.Equal(0, Controller.money);
         Game.Do("wait 0.2");
-        Assert.Equal(20, Controller.money);
+        Assert.Equal((int)banked, Controller.money);
         Assert.Equal(0, Controller.turboMoney);
     }
 

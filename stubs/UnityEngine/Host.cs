@@ -13,8 +13,8 @@ namespace UnityEngine
 {
     public static class Host
     {
-        /// <summary>Seconds a frame, before the time scale.</summary>
-        public static float delta = 1f / 60;
+        /// <summary>Seconds a frame, before the time scale: the engine's default fixed step.</summary>
+        public static float delta = 0.02f;
         public static TextWriter Out = Console.Out;
         public static bool quit;
         public static int frame;
