@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 
 namespace UnityEngine
 {
@@ -146,7 +147,7 @@ namespace UnityEngine
             if (m == null) return false;
             object result;
             try { result = m.Invoke(b, args); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
+            catch (TargetInvocationException e) { ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
             if (result is IEnumerator routine) StartCoroutine(b, routine);
             return true;
         }
