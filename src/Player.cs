@@ -196,7 +196,8 @@ public class Player : MonoBehaviour
         clone.transform.position = position;
         yield return new WaitForSeconds(0.8f);
         Controller.money += 1000*Controller.times;
-    }    
+    }
+    
     /// <summary>
     /// A drop-off's pay: the message pays 1000 scaled by Controller.times after 0.7 s.
     /// </summary>
