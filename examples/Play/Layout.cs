@@ -66,19 +66,15 @@ public static class Layout
         return c;
     }
 
-    static WheelCollider Wheel(string name, GameObject car, float x, float z)
-    {
-        var w = Add<WheelCollider>(Make(name, car, x, 0, z));
-        return w;
-    }
+    static WheelCollider Wheel(string name, GameObject car, float x, float z) =>
+        Add<WheelCollider>(Make(name, car, x, 0, z));
 
-    static GameObject Trigger<T>(string name, GameObject parent, float x = 0, float y = 0, float z = 0, float sx = 1, float sy = 1, float sz = 1)
+    static T Trigger<T>(string name, GameObject parent, float x = 0, float y = 0, float z = 0, float sx = 1, float sy = 1, float sz = 1)
         where T : Component, new()
     {
         var go = Make(name, parent, x, y, z);
         Box(go, sx, sy, sz, true);
-        Add<T>(go);
-        return go;
+        return Add<T>(go);
     }
 
     /// <summary>Gives a car painter its four colour textures, Texture01 to Texture04.</summary>
@@ -339,7 +335,7 @@ public static class Layout
         var p = Prefab(name);
         p.layer = 9;
         Add<DestroyAfterSurpass>(p);
-        Trigger<T>("Pickup", p).layer = 9;
+        Trigger<T>("Pickup", p).gameObject.layer = 9;
         return p;
     }
 
@@ -374,7 +370,7 @@ public static class Layout
         lanes.position01 = -2.4f;
         lanes.position02 = 2.4f;
         Add<DestroyAfterSurpass>(lanes.gameObject);
-        var creator = Trigger<LevelCreator>("LevelCreator", s, z: 61, sx: 8, sy: 4).GetComponent<LevelCreator>();
+        var creator = Trigger<LevelCreator>("LevelCreator", s, z: 61, sx: 8, sy: 4);
         creator.Ydistance = 0;
         Trigger<LevelDestructor>("LevelDestructor", s, z: 122, sx: 8, sy: 4);
         return creator;
@@ -489,8 +485,8 @@ public static class Layout
         segmentB.level = new[] { segmentA.transform.parent.gameObject };
         var cityA = City("CityA");
         var cityB = City("CityB");
-        Trigger<CityCreator>("CityCreator", cityA, sx: 8, sy: 4).GetComponent<CityCreator>().location = cityB;
-        Trigger<CityCreator>("CityCreator", cityB, sx: 8, sy: 4).GetComponent<CityCreator>().location = cityA;
+        Trigger<CityCreator>("CityCreator", cityA, sx: 8, sy: 4).location = cityB;
+        Trigger<CityCreator>("CityCreator", cityB, sx: 8, sy: 4).location = cityA;
 
         Object.Instantiate(segmentA.transform.parent.gameObject);
         ((GameObject)Object.Instantiate(cityA)).transform.position = new Vector3(0, 0, 20);

@@ -211,7 +211,7 @@ namespace UnityEngine
         static Transform Copy(Transform source, Transform parent, Dictionary<Object, Object> map)
         {
             var from = source.gameObject;
-            var go = new GameObject(from.name, true) { tag = from.tag, layer = from.layer };
+            var go = new GameObject(from.name) { tag = from.tag, layer = from.layer };
             map[from] = go;
             if (parent != null)
             {

@@ -72,14 +72,12 @@ namespace UnityEngine
         public int layer;
         public Transform transform { get; private set; }
 
-        public GameObject(string name) : this(name, true) { }
-
-        internal GameObject(string name, bool listed)
+        public GameObject(string name)
         {
             this.name = name;
             transform = new Transform();
             Attach(transform);
-            if (listed) Host.objects.Add(this);
+            Host.objects.Add(this);
         }
 
         internal void Attach(Component c)
