@@ -81,16 +81,18 @@ namespace UnityEngine
         public static void Step()
         {
             StartNew();
-            Each("FixedUpdate");
+            Each(Behaviours(), "FixedUpdate");
             MoveBodies();
             Triggers();
             StartNew();
-            Each("Update");
+            // Scripts made after this only start next frame, so one list serves the rest of it.
+            var scripts = Behaviours();
+            Each(scripts, "Update");
             foreach (var r in routines.ToList())
                 if (r.startFrame != frame && Alive(r.owner) && (r.wait -= Time.deltaTime) <= 1e-4f)
                     Resume(r);
-            Each("LateUpdate");
-            Each("OnGUI");
+            Each(scripts, "LateUpdate");
+            Each(scripts, "OnGUI");
             foreach (var o in doomed.ToList())
                 if (o is GameObject go) Remove(go);
                 else if (o is Component c && !c.destroyed) { c.destroyed = true; c.gameObject.components.Remove(c); }
@@ -109,12 +111,12 @@ namespace UnityEngine
 
         static bool Alive(Component c) => !c.destroyed && c.gameObject.Live;
 
-        static IEnumerable<MonoBehaviour> Behaviours() =>
+        static List<MonoBehaviour> Behaviours() =>
             objects.Where(o => o.Live).SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
 
-        static void Each(string method)
+        static void Each(List<MonoBehaviour> scripts, string method)
         {
-            foreach (var b in Behaviours())
+            foreach (var b in scripts)
                 if (b.started && b.enabled && Alive(b)) Call(b, method);
         }
 
