@@ -34,9 +34,9 @@ public class Controller : MonoBehaviour {
 	public static int location = 1;
 	public static float objective = 10f;
 	public static bool canShowButtons = true;
-	public static bool Item02isLocked;
-	public static bool Item03isLocked;
-	public static bool Item04isLocked;
+	public static bool Item02isLocked = true;
+	public static bool Item03isLocked = true;
+	public static bool Item04isLocked = true;
 	public static bool gettingPassenger;
 	public static int passenger;
 	public static float passenger01;

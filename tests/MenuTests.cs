@@ -64,11 +64,10 @@ public class MenuTests
     public void ColourItemsPaintThePreviewAndALockedItemOpensTheUnlockMessage()
     {
         IntoSelection();
-        Controller.Item02isLocked = true;
-        Game.Do("tap Item03", "wait 0.1");
-        Assert.Equal("Texture03", Game.Get<Renderer>("PlayerCar01").material.mainTexture.name);
+        Game.Do("tap Item01", "wait 0.1");
+        Assert.Equal("Texture01", Game.Get<Renderer>("PlayerCar01").material.mainTexture.name);
         Game.Do("tap Item02", "wait 0.1");
-        Assert.Equal("Texture03", Controller.color);
+        Assert.Equal("Texture01", Controller.color);
         Assert.NotNull(Game.Find("ButtonUnlockMessage(Clone)"));
         Assert.True(Controller.ShowingMessage);
     }
@@ -77,12 +76,13 @@ public class MenuTests
     public void UnlockClearsTheLockAndNoThanksLeavesIt()
     {
         IntoSelection();
-        Controller.Item03isLocked = Controller.Item04isLocked = true;
         Game.Do("tap Item03", "tap ButtonUnlock", "wait 0.1");
         Assert.False(Controller.Item03isLocked);
         Assert.Null(Game.Find("ButtonUnlockMessage(Clone)"));
         Assert.Null(Game.Find("Item03Locked"));
         Assert.Contains("AppLovin.ShowRewardedInterstitial", Game.Log.ToString());
+        Game.Do("tap Item03", "wait 0.1");
+        Assert.Equal("Texture03", Controller.color);
 
         Game.Do("tap Item04", "tap ButtonNoThanks", "wait 0.1");
         Assert.True(Controller.Item04isLocked);
@@ -125,7 +125,6 @@ public class MenuTests
     public void PlayIsNotDrawnWhileAMessageShows()
     {
         IntoSelection();
-        Controller.Item02isLocked = true;
         Game.Do("tap Item02", "tap Play", "wait 0.1");
         Assert.Null(Game.Find("BackGroundLoading(Clone)"));
         Assert.Equal(1, Host.Scene.Count(o => o.name == "ButtonUnlockMessage(Clone)"));

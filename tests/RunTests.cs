@@ -10,7 +10,7 @@ public class RunTests
     public void ARunStartsCleanWithTheSelectedCarAndColour()
     {
         Game.Boot();
-        Game.Do("wait 3.1", "tap Play", "tap Item03", "tap SquareP2", "tap Play");
+        Game.Do("wait 3.1", "tap Play", "tap Item01", "tap SquareP2", "tap Play");
         Controller.money = 999; Controller.distance = 50; Controller.crashed = true; Controller.x = 5;
         Controller.times = 3; Controller.magnet = true; Controller.isPaused = true;
         GamePlayController.scoreTable = true; TaxiMarkCreator.onDuty = true;
@@ -21,7 +21,7 @@ public class RunTests
         Assert.Equal((100f, 120f), (Controller.maxSpeedNoTurbo, Controller.maxSpeedWithTurbo));
         Assert.Single(Host.Scene, o => o.name == "Player");
         var body = Game.Get<Renderer>("PlayerCar");
-        Assert.Equal(("Car02", "Texture03"), (body.material.name, body.material.mainTexture.name));
+        Assert.Equal(("Car02", "Texture01"), (body.material.name, body.material.mainTexture.name));
     }
 
     [Fact]

@@ -1,5 +1,5 @@
 // The host's input: it boots the game and turns typed commands into the player's taps, holds,
-// swipes and tilts, then reports the loaded scene and the visible texts.
+// swipes and tilts, then reports the loaded scene, the visible texts and the visible pictures.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -74,10 +74,11 @@ public static class Session
         return !Host.quit;
     }
 
-    /// <summary>The loaded scene's name and each visible text, by object name.</summary>
+    /// <summary>The loaded scene's name, each visible text by object name, then the visible pictures on one line.</summary>
     public static string Report() =>
         "[" + Application.loadedLevelName + "]" + string.Concat(Host.Scene
-            .Select(o => o.guiText).Where(t => t && t.enabled).Select(t => "\n  " + t.name + ": " + t.text));
+            .Select(o => o.guiText).Where(t => t && t.enabled).Select(t => "\n  " + t.name + ": " + t.text))
+        + "\n  pictures: " + string.Join(", ", Host.Scene.Select(o => o.guiTexture).Where(t => t && t.enabled).Select(t => t.name));
 
     public static void Main()
     {
