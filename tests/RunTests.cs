@@ -87,6 +87,25 @@ public class RunTests
     }
 
     [Fact]
+    public void TheCameraRigRidesTheCarAndItsPointSlidesBackUnderTurboAndReturns()
+    {
+        Game.IntoRun();
+        var rig = Game.Find("CameraRig").transform;
+        var car = Game.Find("PlayerCar").transform;
+        Assert.Same(car, rig.parent);
+        float offset = rig.position.z - car.position.z;
+        var point = Game.Find("CameraPoint").transform;
+        Game.Do("hold Pedal 1");
+        Assert.Equal(-0.34f, point.localPosition.z, 2);
+        Game.Do("wait 1");
+        Assert.Equal(0, point.localPosition.z, 2);
+        Assert.Equal(offset, rig.position.z - car.position.z, 3);
+        var camera = Game.Find("MainCamera").transform.position;
+        Assert.Equal(rig.position.z - 10, camera.z, 3);
+        Assert.InRange(camera.y - rig.position.y, 4.5f, 5);
+    }
+
+    [Fact]
     public void TheRoadStreamsAheadAndWhatIsLeftBehindGoes()
     {
         Game.IntoRun();
