@@ -74,11 +74,13 @@ public static class Session
         return !Host.quit;
     }
 
-    /// <summary>The loaded scene's name, each visible text by object name, then the visible pictures on one line.</summary>
+    /// <summary>The loaded scene's name, each visible text by object name, then the visible
+    /// pictures on one line.</summary>
     public static string Report() =>
         "[" + Application.loadedLevelName + "]" + string.Concat(Host.Scene
             .Select(o => o.guiText).Where(t => t && t.enabled).Select(t => "\n  " + t.name + ": " + t.text))
-        + "\n  pictures: " + string.Join(", ", Host.Scene.Select(o => o.guiTexture).Where(t => t && t.enabled).Select(t => t.name));
+        + "\n  pictures: " + string.Join(", ", Host.Scene
+            .Select(o => o.guiTexture).Where(t => t && t.enabled).Select(t => t.name));
 
     public static void Main()
     {
