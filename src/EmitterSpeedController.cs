@@ -33,8 +33,8 @@ public class EmitterSpeedController : MonoBehaviour {
 			// sqrMagnitude is squared speed, so comparing it to maxSpeedWithTurbo (120) caps real
 			// speed near 11 units per second.
 			speed = rigidbody.velocity.sqrMagnitude;
-			// Brakes when more than distanceFromPlayer ahead, but the speed check below overwrites
-			// both brakes every frame.
+			// Brakes when more than distanceFromPlayer ahead; the speed check below brakes too when
+			// over the limit.
 			if (transform.position.z > player.transform.position.z + distanceFromPlayer) {
 				FrontWheel.brakeTorque = 10;
 				BackWheel.brakeTorque = 10;
@@ -50,8 +50,6 @@ public class EmitterSpeedController : MonoBehaviour {
 			} else {
 				FrontWheel.motorTorque = acceleration;
 				BackWheel.motorTorque = acceleration;
-				FrontWheel.brakeTorque = 0;
-				BackWheel.brakeTorque = 0;
 			}
 		}
 	}

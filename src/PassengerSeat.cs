@@ -21,11 +21,10 @@ public class PassengerSeat : MonoBehaviour
         transform.position = new Vector3(player.transform.position.x, transform.position.y, transform.position.z);
         transform.position = new Vector3(transform.position.x, player.transform.position.y, transform.position.z);
         transform.position = new Vector3(transform.position.x, transform.position.y, player.transform.position.z);
-        // Copies quaternion components one at a time; the result equals the player's rotation only
-        // because all four end up copied or kept, and w is kept from the seat itself.
+        // Copies the player's rotation one quaternion component at a time, w with z.
         transform.rotation = new Quaternion(player.transform.rotation.x, transform.rotation.y, transform.rotation.z, transform.rotation.w);
         transform.rotation = new Quaternion(transform.rotation.x, player.transform.rotation.y, transform.rotation.z, transform.rotation.w);
-        transform.rotation = new Quaternion(transform.rotation.x, transform.rotation.y, player.transform.rotation.z, transform.rotation.w);
+        transform.rotation = new Quaternion(transform.rotation.x, transform.rotation.y, player.transform.rotation.z, player.transform.rotation.w);
     }
 
     public virtual void Main()

@@ -1,6 +1,6 @@
 /*
- * Spins this object each frame by adding a frame-rate-scaled amount to the x component of its
- * rotation quaternion.
+ * Spins this object each frame about its own x axis by a frame-rate-scaled angle, 320 degrees a
+ * second.
  */
 using UnityEngine;
 
@@ -10,7 +10,7 @@ public class RotateWheels : MonoBehaviour {
     // Update is called once per frame
     public virtual void Update () {
 		Quaternion rotation = transform.rotation;
-		rotation.x = transform.rotation.x + 320 * Time.deltaTime;
+		rotation *= Quaternion.Euler(320 * Time.deltaTime, 0, 0);
 		transform.rotation = rotation;
 	}
 }

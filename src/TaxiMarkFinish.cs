@@ -45,9 +45,9 @@ public class TaxiMarkFinish : MonoBehaviour {
 			TaxiMarkCreator.onDuty = false;
 			Controller.gettingPassenger = true;
 			other.SendMessage("PassengerGetOut", SendMessageOptions.DontRequireReceiver);
-			Destroy(GameObject.Find("TaxiMarkFinish"));
 			Destroy(GameObject.Find("TaxiMarkFinishSecondEmitter"));
 			yield return new WaitForSeconds(3);
+			Destroy(GameObject.Find("TaxiMarkFinish"));
 			other.SendMessage("MoneyAddBig", SendMessageOptions.DontRequireReceiver);
 			other.SendMessage("AddTime30", SendMessageOptions.DontRequireReceiver);
 			other.audio.Play();

@@ -18,8 +18,11 @@ public class JobTests
         return Game.Find(name);
     }
 
-    [Fact]
-    public void ATaxiJobPicksThePassengerUpAndDropsThemOffForPayAndTime()
+    /// <summary>The second case drives into a drop-off marker that is itself named TaxiMarkFinish.</summary>
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)]
+    public void ATaxiJobPicksThePassengerUpAndDropsThemOffForPayAndTime(bool markerNamed)
     {
         Game.IntoRun();
         var start = Spawned("MarkStart(Clone)");
@@ -37,6 +40,7 @@ public class JobTests
         var finish = Game.Find("MarkFinish(Clone)");
         Assert.Equal(start.transform.position.z + 600, finish.transform.position.z, 1);
         Assert.NotNull(Game.Find("TaxiMarkFinishSecondEmitter"));
+        if (markerNamed) finish.name = "TaxiMarkFinish";
 
         Controller.times = 2;
         float time = Controller.time;
@@ -49,7 +53,7 @@ public class JobTests
         Assert.Equal(2000, Controller.money);
         Game.Do("wait 1");
         Assert.Equal(time + 30 - 5, Controller.time);
-        Assert.Null(Game.Find("MarkFinish(Clone)"));
+        Assert.False(finish);
     }
 
     [Fact]

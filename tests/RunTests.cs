@@ -29,6 +29,10 @@ public class RunTests
     {
         Game.IntoRun();
         Game.Do("wait 2");
+        var wheelsVisual = Game.Find("WheelsVisual").transform;
+        Vector3 up = wheelsVisual.up;
+        Host.Step();
+        Assert.InRange(Vector3.Dot(up, wheelsVisual.up), 0.990f, 0.996f);
         Assert.InRange(Speed, 90, 110);
         Assert.Equal(Speed, Controller.speed);
         Game.Do("hold Pedal 1.5");
@@ -87,7 +91,7 @@ public class RunTests
     }
 
     [Fact]
-    public void TheCameraRigRidesTheCarAndItsPointSlidesBackUnderTurboAndReturns()
+    public void TheCameraRigAndPassengerSeatRideTheCarAndTheCameraPointSlidesBackUnderTurboAndReturns()
     {
         Game.IntoRun();
         var rig = Game.Find("CameraRig").transform;
@@ -103,6 +107,10 @@ public class RunTests
         var camera = Game.Find("MainCamera").transform.position;
         Assert.Equal(rig.position.z - 10, camera.z, 3);
         Assert.InRange(camera.y - rig.position.y, 4.5f, 5);
+        var player = Game.Find("Player").transform;
+        player.rotation = Quaternion.Euler(0, 0, -10);
+        Game.Do("wait 0.1");
+        Assert.Equal(1, Vector3.Dot(player.up, Game.Find("PassengerSeat").transform.up), 4);
     }
 
     [Fact]
