@@ -7,10 +7,10 @@ public class ButtonMusicNo : MonoBehaviour {
 	virtual public void Update () {
 		// Shows the "music off" overlay only while music is 1; other values leave it as is.
 		if (Controller.music == 0) {
-			((GUITexture)GetComponent(typeof(GUITexture))).enabled = false;
+			guiTexture.enabled = false;
 		}
 		if (Controller.music == 1) {
-			((GUITexture)GetComponent(typeof(GUITexture))).enabled = true;
+			guiTexture.enabled = true;
 		}
 	}
 	

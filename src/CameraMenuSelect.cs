@@ -41,7 +41,7 @@ public class CameraMenuSelect : MonoBehaviour
                 if (touch.phase == TouchPhase.Ended)
                 {
                     secondPressPos = new Vector2(touch.position.x, touch.position.y);
-                    currentSwipe = (Vector2)new Vector3(secondPressPos.x - firstPressPos.x, secondPressPos.y - firstPressPos.y);
+                    currentSwipe = new Vector2(secondPressPos.x - firstPressPos.x, secondPressPos.y - firstPressPos.y);
                     currentSwipe.Normalize();
                     // After normalising, |y| < 0.5 keeps swipes within about 30 degrees of
                     // horizontal; steeper swipes are ignored.

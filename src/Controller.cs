@@ -106,11 +106,11 @@ public class Controller : MonoBehaviour {
 	/// Resets the music pitch to normal at the start of each run.
 	/// </summary>
 	virtual public void Pitch () {
-		((AudioSource)GetComponent(typeof(AudioSource))).pitch = 1;
+		audio.pitch = 1;
 	}
 	
 	virtual public void PitchAdd () {
-		((AudioSource)GetComponent(typeof(AudioSource))).pitch = ((AudioSource)GetComponent(typeof(AudioSource))).pitch + 0.0004f;
+		audio.pitch = audio.pitch + 0.0004f;
 	}
 	
 	/// <summary>

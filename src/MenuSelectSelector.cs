@@ -17,9 +17,9 @@ public class MenuSelectSelector : MonoBehaviour {
 		bool vtrue = true;
 		// The texture is shown or hidden each frame to follow the blink flag set by Clock.
 		if (show == vtrue)
-			(GetComponent(typeof(GUITexture)) as GUITexture).enabled = true;
+			guiTexture.enabled = true;
 		else
-			(GetComponent(typeof(GUITexture)) as GUITexture).enabled = false;
+			guiTexture.enabled = false;
 
 		// Only player 1 gets the left slot; any other value moves the selector to the right one.
 		if (Controller.player == 1) {

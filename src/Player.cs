@@ -78,13 +78,13 @@ public class Player : MonoBehaviour
         if(Controller.turbo==true){
             // Pitch climbs 0.3 per second during turbo until it passes 1.6 or the car crashes, and
             // falls back toward 1 at the same rate otherwise.
-            if(!(((AudioSource)GetComponent(typeof(AudioSource))) .pitch>1.6f)&&!Controller.crashed){
-                ((AudioSource)GetComponent(typeof(AudioSource))) .pitch += 0.3f * Time.deltaTime;
+            if(!(audio.pitch>1.6f)&&!Controller.crashed){
+                audio.pitch += 0.3f * Time.deltaTime;
             }
         }
         if(!Controller.turbo){
-            if(!(((AudioSource)GetComponent(typeof(AudioSource))) .pitch<1)){
-                ((AudioSource)GetComponent(typeof(AudioSource))) .pitch -= 0.3f * Time.deltaTime;
+            if(!(audio.pitch<1)){
+                audio.pitch -= 0.3f * Time.deltaTime;
             }
         }
         
