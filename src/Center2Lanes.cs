@@ -10,15 +10,13 @@ public class Center2Lanes : MonoBehaviour {
 		int xRange = Random.Range(1, 3);
 		
 		if(xRange==1){
-			var posX = position01;
 			var newPosition = transform.position;
-			newPosition.x = posX;
+			newPosition.x = position01;
 			transform.position = newPosition;
 		}
 		if(xRange==2){
-			var posX = position02;
 			var newPosition = transform.position;
-			newPosition.x = posX;
+			newPosition.x = position02;
 			transform.position = newPosition;
 		}	
 	}

@@ -6,10 +6,9 @@ public class LeftDetector : MonoBehaviour {
 		if(other.transform.tag=="SideBlock"){
 			// This edits the raw quaternion y component, not an angle in degrees, and runs every
 			// physics step while the side block overlaps.
-			var posY = transform.parent.localRotation.y + 2  * Time.deltaTime;
-			var newTransform = transform.parent.localRotation;
-			newTransform.y = posY;
-			transform.parent.localRotation = newTransform;
+			var newRotation = transform.parent.localRotation;
+			newRotation.y = transform.parent.localRotation.y + 2 * Time.deltaTime;
+			transform.parent.localRotation = newRotation;
 		}
 	}
 }

@@ -13,9 +13,8 @@ public class LockAngles : MonoBehaviour {
 	/// Reset every frame so physics or animation can never leave a yaw other than zero.
 	/// </summary>
 	void Update () {
-		int angle = 0;
 			var temp = this.transform.eulerAngles;
-			temp.y = angle;
+			temp.y = 0;
 			this.transform.eulerAngles = temp;
 	}
 }

@@ -14,30 +14,26 @@ public class MenuSelectSelector : MonoBehaviour {
 		StartCoroutine (Clock ());
 	}
 	void Update () {
-		bool vtrue = true;
 		// The texture is shown or hidden each frame to follow the blink flag set by Clock.
-		if (show == vtrue)
+		if (show)
 			guiTexture.enabled = true;
 		else
 			guiTexture.enabled = false;
 
 		// Only player 1 gets the left slot; any other value moves the selector to the right one.
 		if (Controller.player == 1) {
-			float xSelector = 0.24f;
 			var temp = transform.position;
-			temp.x = xSelector;
+			temp.x = 0.24f;
 			transform.position = temp;
 		} else {
-			float xSelector = 0.72f;
 			var temp = transform.position;
-			temp.x = xSelector;
+			temp.x = 0.72f;
 			transform.position = temp;
 		}
 	}
 	IEnumerator Clock () {
-		bool vtrue = true;
 		yield return new WaitForSeconds (0.3f);
-		if (show == vtrue)
+		if (show)
 			show = false;
 		else
 			show = true;

@@ -33,24 +33,17 @@ public class ObjectsCreator : MonoBehaviour {
 		StartCoroutine (Restart ());
 	}
 	void Emitter () {
-		GameObject roadBlock;
 		// roadBlocksQTY must not exceed roadBlocks.Length since the upper bound is exclusive.
-		roadBlock = Instantiate(roadBlocks[UnityEngine.Random.Range(0, roadBlocksQTY)]) as GameObject;
-		float Xpos;
-		Xpos = this.transform.position.x;
+		GameObject roadBlock = Instantiate(roadBlocks[UnityEngine.Random.Range(0, roadBlocksQTY)]) as GameObject;
 		var temp = roadBlock.transform.position;
-		temp.x = Xpos;
+		temp.x = this.transform.position.x;
 		roadBlock.transform.position = temp;
-		float Ypos;
-		// Raised half a unit above the emitter.
-		Ypos = this.transform.position.y + 0.5f;
 		var temp1 = roadBlock.transform.position;
-		temp1.y = Ypos;
+		// Raised half a unit above the emitter.
+		temp1.y = this.transform.position.y + 0.5f;
 		roadBlock.transform.position = temp1;
-		float Zpos;
-		Zpos = this.transform.position.z;
 		var temp2 = roadBlock.transform.position;
-		temp2.z = Zpos;
+		temp2.z = this.transform.position.z;
 		roadBlock.transform.position = temp2;
 		StartCoroutine (Start ());
 	}
@@ -58,31 +51,23 @@ public class ObjectsCreator : MonoBehaviour {
 		// Integer Random.Range excludes 5, so xRange is 1 to 4 and always matches one lane.
 		int xRange = UnityEngine.Random.Range (1, 5);
 		if (xRange == 1) {
-			float Xpos;
-			Xpos = position01;
 			var temp = transform.position;
-			temp.x = Xpos;
+			temp.x = position01;
 			transform.position = temp;
 		}
 		if (xRange == 2) {
-			float Xpos;
-			Xpos = position02;
 			var temp = transform.position;
-			temp.x = Xpos;
+			temp.x = position02;
 			transform.position = temp;
 		}
 		if (xRange == 3) {
-			float Xpos;
-			Xpos = position03;
 			var temp = transform.position;
-			temp.x = Xpos;
+			temp.x = position03;
 			transform.position = temp;
 		}
 		if (xRange == 4) {
-			float Xpos;
-			Xpos = position04;
 			var temp = transform.position;
-			temp.x = Xpos;
+			temp.x = position04;
 			transform.position = temp;
 		}
 		// The short pause after moving lanes comes before the obstacle is emitted.

@@ -39,10 +39,9 @@ public class Pause : MonoBehaviour {
 		}
 	}
 	void OnGUI () {
-		bool vtrue = true;
 		GUI.skin = mainSkin;
 		// Buttons are drawn only while paused.
-		if (Controller.isPaused == vtrue) {
+		if (Controller.isPaused) {
 			if(GUI.Button(new Rect(positionXMenu, positionYMenu, sizeXMenu, sizeYMenu), buttonMenuTexture)){
 				AudioListener.volume = 1;
 				Controller.volume = 5;

@@ -20,13 +20,11 @@ public class PedalAccelerate : MonoBehaviour {
 
 	// Update is called once per frame
 	public virtual void Update () {
-		bool restore = true;
-		
 		if (Input.GetMouseButton(0) && guiTexture.HitTest(Input.mousePosition)) {
 			if (!Controller.turbo && Controller.speed < 110)
 				Controller.turbo = true;
 		}
-		else if (Controller.turbo == restore)
+		else if (Controller.turbo)
 				Controller.turbo = false;
 	}
 }

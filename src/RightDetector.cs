@@ -5,10 +5,9 @@ public class RightDetector : MonoBehaviour {
 	void OnTriggerStay(Collider other){
 		if(other.transform.tag=="SideBlock"){
 			// Turns the opposite way to LeftDetector by lowering the quaternion y component.
-			var posY = transform.parent.localRotation.y - 2  * Time.deltaTime;
-			var newTransform = transform.parent.localRotation;
-			newTransform.y = posY;
-			transform.parent.localRotation = newTransform;
+			var newRotation = transform.parent.localRotation;
+			newRotation.y = transform.parent.localRotation.y - 2 * Time.deltaTime;
+			transform.parent.localRotation = newRotation;
 		}
 	}
 }

@@ -17,10 +17,9 @@ public class RoadBlockCreatorA : MonoBehaviour {
 		player = GameObject.Find ("Player");
 	}
 	void Update () {
-		bool vtrue = true;
 		// Fires once when this creator is within 40 units ahead of the player or is behind it;
 		// canCreate blocks repeats.
-		if (!(this.transform.position.z > player.transform.position.z + 40) && canCreate == vtrue) {
+		if (!(this.transform.position.z > player.transform.position.z + 40) && canCreate) {
 			canCreate = false;
 			// Writes "OK" to the console every time a vehicle spawns.
 			print ("OK");
@@ -28,24 +27,17 @@ public class RoadBlockCreatorA : MonoBehaviour {
 		}
 	}
 	void Create () {
-		GameObject creator;
 		// vehiclesQTY must not exceed vehicles.Length since the upper bound is exclusive.
-		creator = Instantiate(vehicles[UnityEngine.Random.Range(0, vehiclesQTY)]) as GameObject;
-		float Xpos;
-		Xpos = this.transform.position.x;
-			var temp = creator.transform.position;
-			temp.x = Xpos;
-			creator.transform.position = temp;
-		float Ypos;
-		Ypos = this.transform.position.y;
-			var temp1 = creator.transform.position;
-			temp1.y = Ypos;
-			creator.transform.position = temp1;
-		float Zpos;
-		Zpos = this.transform.position.z;
-			var temp2 = creator.transform.position;
-			temp2.z = Zpos;
-			creator.transform.position = temp2;
+		GameObject vehicle = Instantiate(vehicles[UnityEngine.Random.Range(0, vehiclesQTY)]) as GameObject;
+		var temp = vehicle.transform.position;
+		temp.x = this.transform.position.x;
+		vehicle.transform.position = temp;
+		var temp1 = vehicle.transform.position;
+		temp1.y = this.transform.position.y;
+		vehicle.transform.position = temp1;
+		var temp2 = vehicle.transform.position;
+		temp2.z = this.transform.position.z;
+		vehicle.transform.position = temp2;
 		// The creator removes itself after a single spawn.
 		Destroy (this.gameObject);
 	}

@@ -56,21 +56,18 @@ public class RoadBlocksCreator : MonoBehaviour {
 		// Integer Random.Range(1, 4) yields 1, 2 or 3, one per lane position.
 		int xRange = Random.Range(1, 4);
 		if(xRange==1){
-			var posX = position01;
 			var newPosition = transform.position;
-			newPosition.x = posX;
+			newPosition.x = position01;
 			transform.position = newPosition;
 		}
 		if(xRange==2){
-			var posX = position02;
 			var newPosition = transform.position;
-			newPosition.x = posX;
+			newPosition.x = position02;
 			transform.position = newPosition;
 		}
 		if(xRange==3){
-			var posX = position03;
 			var newPosition = transform.position;
-			newPosition.x = posX;
+			newPosition.x = position03;
 			transform.position = newPosition;
 		}
 		yield return new WaitForSeconds(0.1f);

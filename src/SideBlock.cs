@@ -20,15 +20,13 @@ public class SideBlock : MonoBehaviour {
 		if(start == true){
 			// Tracks the player's height and forward position but keeps its own x, so it stays at
 			// its side lane.
-			var posY = player.transform.position.y;
-			var newTransform = transform.position;
-			newTransform.y = posY;
-			transform.position = newTransform;
+			var newPositionY = transform.position;
+			newPositionY.y = player.transform.position.y;
+			transform.position = newPositionY;
 			
-			var posZ = player.transform.position.z;
-			var newTransformz = transform.position;
-			newTransformz.z = posZ;
-			transform.position = newTransformz;	
+			var newPositionZ = transform.position;
+			newPositionZ.z = player.transform.position.z;
+			transform.position = newPositionZ;	
 		}
 	}
 }

@@ -58,12 +58,11 @@ public class SmoothFollow : MonoBehaviour {
 		transform.position -= ourRot * Vector3.forward * distance;
 		
 		// Set our height to the height we want to be
-		float height1 = ourY;
 		// Height is applied after the back offset so the offset does not change the blended
 		// height.
-		Vector3 _rect001 = transform.position;
-		_rect001.y = height1;
-		transform.position = _rect001;
+		Vector3 position = transform.position;
+		position.y = ourY;
+		transform.position = position;
 		
 		// Look at the player - the lookAt will be up/down as we are higher than the player
 		transform.LookAt (target);

@@ -26,8 +26,7 @@ public class TaxiMarkStart : MonoBehaviour
     /// </summary>
     public virtual IEnumerator  OnTriggerEnter ( Collider other   )
     {
-        var className = other  .tag==  ("Player");
-        if (className)
+        if (other.tag == "Player")
         {
             this  .audio.Play ();
             other .audio.Stop ();
@@ -74,8 +73,7 @@ public class TaxiMarkStart : MonoBehaviour
             Destroy (gameObject);
         }
         // Any vehicle-tagged object entering the trigger is destroyed outright.
-        var className2 = other  .tag==  ("Vehicle");
-        if (className2)
+        if (other.tag == "Vehicle")
         {
             Destroy (other.gameObject);
         }

@@ -11,10 +11,9 @@ public class VehicleCrossing : MonoBehaviour {
 		player = GameObject.Find("Player");
 		
 		
-		var posX = startPosition;
-		var newTransform = transform.position;
-		newTransform.x = posX;
-		transform.position = newTransform;
+		var newPosition = transform.position;
+		newPosition.x = startPosition;
+		transform.position = newPosition;
 		
 		// Integer Range gives a speed of 2 to 5 units per second.
 		speed = Random.Range(2, 6);
@@ -27,19 +26,17 @@ public class VehicleCrossing : MonoBehaviour {
 			if(!(transform.position.z >= player.transform.position.z + 32)){
 				print("Ok");
 				
-				var posX = transform.position.x + speed  * Time.deltaTime;
-				var newTransform = transform.position;
-				newTransform.x = posX;
-				transform.position = newTransform;
+				var newPosition = transform.position;
+				newPosition.x = transform.position.x + speed  * Time.deltaTime;
+				transform.position = newPosition;
 			}
 		}else{
 			if(!(transform.position.z >= player.transform.position.z + 32)){
 				print("Ok");
 				
-				var posX = transform.position.x - speed * Time.deltaTime;
-				var newTransform = transform.position;
-				newTransform.x = posX;
-				transform.position = newTransform;
+				var newPosition = transform.position;
+				newPosition.x = transform.position.x - speed * Time.deltaTime;
+				transform.position = newPosition;
 			}
 		}
 	}

@@ -13,14 +13,12 @@ public class VehicleSpeedController : MonoBehaviour {
 		// Vehicles left of x = -1.4 face 0 degrees; at or right of it they face 180, giving
 		// opposite traffic per side.
 		if (!(transform.position.x >= -1.4f)) {
-			var newAngle = 0;
 			var newRotation = transform.eulerAngles;
-			newRotation.y = newAngle;
+			newRotation.y = 0;
 			transform.eulerAngles = newRotation;
 		}else{
-			var newAngle = 180;
 			var newRotation = transform.eulerAngles;
-			newRotation.y = newAngle;
+			newRotation.y = 180;
 			transform.eulerAngles = newRotation;
 		}
 	}
