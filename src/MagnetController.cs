@@ -12,14 +12,14 @@ public class MagnetController : MonoBehaviour
     }
 
     /// <summary>
-    /// Start ticks once per second by calling TimeController, which restarts Start; each pass sets
+    /// Start ticks once per second by calling CountDown, which restarts Start; each pass sets
     /// magnet again.
     /// </summary>
     public virtual IEnumerator Start()
     {
         Controller.magnet = true;
         yield return new WaitForSeconds(1);
-        TimeController();
+        CountDown();
     }
 
     public virtual void Update()
@@ -34,7 +34,7 @@ public class MagnetController : MonoBehaviour
         }
     }
 
-    public virtual void TimeController()
+    public virtual void CountDown()
     {
         // Counts down from 10, giving about 10 seconds of magnet.
         time--;

@@ -119,8 +119,8 @@ public class Player : MonoBehaviour
             audio.Stop();
             if(!GamePlayController.scoreTable){
                 GamePlayController.scoreTable = true;
-                GameObject scoreTableInstace = (GameObject) Instantiate(scoreTable);
-                scoreTableInstace.SendMessage("Crashed", SendMessageOptions.DontRequireReceiver);
+                GameObject scoreTableInstance = (GameObject) Instantiate(scoreTable);
+                scoreTableInstance.SendMessage("Crashed", SendMessageOptions.DontRequireReceiver);
             }
         }
     }

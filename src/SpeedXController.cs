@@ -24,15 +24,15 @@ public class SpeedXController : MonoBehaviour
         player = GameObject.Find("Player");
         speedXShow = GameObject.Find("SpeedXShow");
         speedXShowFont = GameObject.Find("SpeedXShowFont");
-        Time01();
+        StartSpeedRound();
     }
     
-    public virtual void Time01 ()
+    public virtual void StartSpeedRound ()
     {
-        StartCoroutine(Time2());
+        StartCoroutine(SpeedRound());
     }
     
-    public virtual IEnumerator  Time2 (){
+    public virtual IEnumerator  SpeedRound (){
         speedXShow.animation.Play();
         speedXShowFont.animation.Play();
         yield return new WaitForSeconds(10);

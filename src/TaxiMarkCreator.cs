@@ -54,11 +54,11 @@ public class TaxiMarkCreator : MonoBehaviour
     /// </summary>
     public virtual void Restart()
     {
-        int index03 = Random.Range(1, 3);
-        if (index03 == 1)
+        int xRange = Random.Range(1, 3);
+        if (xRange == 1)
             transform.position = new Vector3(position01, transform.position.y, transform.position.z);
 
-        if (index03 == 2)
+        if (xRange == 2)
             transform.position = new Vector3(position04, transform.position.y, transform.position.z);
 
         StartCoroutine(Emitter());
@@ -68,12 +68,11 @@ public class TaxiMarkCreator : MonoBehaviour
     {
         if (!onDuty)
         {
-            GameObject taxiMark02;
-            taxiMark02 = (GameObject)Instantiate(taxiMarkStart);
-            taxiMark02.transform.position = new Vector3(transform.position.x, taxiMark02.transform.position.y, taxiMark02.transform.position.z);
+            GameObject taxiMark = (GameObject)Instantiate(taxiMarkStart);
+            taxiMark.transform.position = new Vector3(transform.position.x, taxiMark.transform.position.y, taxiMark.transform.position.z);
             // The mark is placed 0.5 above the creator.
-            taxiMark02.transform.position = new Vector3(taxiMark02.transform.position.x, transform.position.y + 0.5f, taxiMark02.transform.position.z);
-            taxiMark02.transform.position = new Vector3(taxiMark02.transform.position.x, taxiMark02.transform.position.y, transform.position.z);
+            taxiMark.transform.position = new Vector3(taxiMark.transform.position.x, transform.position.y + 0.5f, taxiMark.transform.position.z);
+            taxiMark.transform.position = new Vector3(taxiMark.transform.position.x, taxiMark.transform.position.y, transform.position.z);
         }
 
         // The loop waits twice per cycle, here and in Start, so the spacing between marks is

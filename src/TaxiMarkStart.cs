@@ -41,34 +41,34 @@ public class TaxiMarkStart : MonoBehaviour
             // The drop-off keeps the prefab's y and takes this marker's x. Its z is 600 ahead at
             // level 1 and 50 more per level, so level 4 gives 750, capped at 850 from level 6 on.
             // A level below 1 keeps the prefab's z.
-            GameObject clone2 = (GameObject) Instantiate(taxiMarkFinish);
-            Vector3 position = clone2.transform.position;
+            GameObject clone = (GameObject) Instantiate(taxiMarkFinish);
+            Vector3 position = clone.transform.position;
             position.x = transform.position.x;
-            clone2.transform.position = position;
+            clone.transform.position = position;
             if(Controller.level==1){
-				position = clone2.transform.position;
+				position = clone.transform.position;
 				position.z = transform.position.z+600;
-				clone2.transform.position = position;
+				clone.transform.position = position;
             } else if(Controller.level==2){
-				position = clone2.transform.position;
+				position = clone.transform.position;
 				position.z = transform.position.z+650;
-				clone2.transform.position = position;
+				clone.transform.position = position;
             } else if(Controller.level==3){
-				position = clone2.transform.position;
+				position = clone.transform.position;
 				position.z = transform.position.z+700;
-				clone2.transform.position = position;
+				clone.transform.position = position;
             } else if(Controller.level==4){
-				position = clone2.transform.position;
+				position = clone.transform.position;
 				position.z = transform.position.z+750;
-				clone2.transform.position = position;
+				clone.transform.position = position;
             } else if(Controller.level==5){
-				position = clone2.transform.position;
+				position = clone.transform.position;
 				position.z = transform.position.z+800;
-				clone2.transform.position = position;
+				clone.transform.position = position;
             } else if(Controller.level>=6){
-				position = clone2.transform.position;
+				position = clone.transform.position;
 				position.z = transform.position.z+850;
-				clone2.transform.position = position;
+				clone.transform.position = position;
             }
             Destroy (gameObject);
         }

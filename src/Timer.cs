@@ -9,14 +9,14 @@ using System.Collections;
 public class Timer : MonoBehaviour
 {
     public virtual void Start (){
-        StartCoroutine(Time());
+        StartCoroutine(CountDown());
         transform.name = "Timer";
     }
 
     public virtual void Update (){
     }
     
-    public virtual IEnumerator  Time (){
+    public virtual IEnumerator  CountDown (){
         if(!(Controller.time<=0)){
             Controller.time -= 1;
             yield return new WaitForSeconds(1);
