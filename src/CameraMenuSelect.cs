@@ -20,7 +20,6 @@ public class CameraMenuSelect : MonoBehaviour
     }
     public virtual void Update()
     {
-        Touch touch;
         // Drifts toward the target at 2 units per second; both checks can fire on equality, and
         // the camera jitters by one step around the target.
         if (transform.position.x <= target.transform.position.x)
@@ -34,7 +33,7 @@ public class CameraMenuSelect : MonoBehaviour
         if (Input.touches.Length > 0)
         {
             {
-                touch = Input.GetTouch(0);
+                Touch touch = Input.GetTouch(0);
                 if (touch.phase == TouchPhase.Began)
                     firstPressPos = new Vector2(touch.position.x, touch.position.y);
 
